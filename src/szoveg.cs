@@ -91,9 +91,9 @@ public static class Szoveg
                     if (oldStopIndex == null && currentStartIndex != null)
                     {
                         oldStopIndex = i;
-                        currentStopIndex = i;
-                        endIncrementAmount = i;
                     }
+                    currentStopIndex = i;
+                    endIncrementAmount = i;
 
                     // Number of characters strictly between the previous token's last letter and
                     // this token's first; "A xy A" gives 4, counting both spaces.
@@ -130,9 +130,9 @@ public static class Szoveg
                     if (oldStopIndex == null && currentStartIndex != null)
                     {
                         oldStopIndex = i;
-                        currentStopIndex = i;
-                        endIncrementAmount = i + 1;
                     }
+                    currentStopIndex = i;
+                    endIncrementAmount = i + 1;
 
                     tmpDistance = Convert.ToInt32(currentStopIndex - currentStartPosition - 1);
 
