@@ -16,9 +16,8 @@ public static class Karakterek
     }
 
     /// <summary>
-    /// Fewer than two characters gives an empty list. Each new run is seeded with the last
-    /// character of the previous run plus the breaking character, so neighbouring runs overlap by
-    /// one.
+    /// Fewer than two characters gives an empty list. Each new run is seeded with the trailing
+    /// copies of the previous run's last character plus the breaking character.
     /// </summary>
     public static List<char> LongestStringWithTwoCharactersOnly()
     {
@@ -48,7 +47,7 @@ public static class Karakterek
                 // Update maxSubList if currentSubList is longer
                 if (currentSubList.Count > maxSubList.Count)
                 {
-                    // Copied because currentSubList is cleared and reused for the next run.
+                    // Copied because currentSubList is trimmed and reused for the next run.
                     maxSubList = new List<char>(currentSubList);
                 }
 
@@ -56,8 +55,8 @@ public static class Karakterek
                 char1 = currentSubList[currentSubList.Count - 1]; // Last char of the last sublist
                 char2 = current;
 
-                currentSubList.Clear();
-                currentSubList.Add(char1);
+                // Keeps the trailing copies of char1, so the new run starts where they start.
+                currentSubList.RemoveRange(0, currentSubList.FindLastIndex(c => c != char1) + 1);
                 currentSubList.Add(char2);
             }
         }
