@@ -97,7 +97,7 @@ public static class Szoveg
 
                     // Number of characters strictly between the previous token's last letter and
                     // this token's first; "A xy A" gives 4, counting both spaces.
-                    tmpDistance = Convert.ToInt32(currentStopIndex - currentStartPosition - 1);
+                    tmpDistance = currentStopIndex - currentStartPosition - 1;
 
                     if (tmpDistance > maxDistance)
                     {
@@ -134,7 +134,7 @@ public static class Szoveg
                     currentStopIndex = i;
                     endIncrementAmount = i + 1;
 
-                    tmpDistance = Convert.ToInt32(currentStopIndex - currentStartPosition - 1);
+                    tmpDistance = currentStopIndex - currentStartPosition - 1;
 
                     if (tmpDistance > maxDistance)
                     {
