@@ -22,8 +22,8 @@ public static class Szoveg
 
         foreach (string line in lines)
         {
-            string[] nextWord = line.Split(' ');
-            foreach (string word in nextWord)
+            string[] words = line.Split(' ');
+            foreach (string word in words)
             {
                 // Appends without clearing, so a second call adds the words again; empty strings
                 // from repeated spaces are kept too.
@@ -68,7 +68,7 @@ public static class Szoveg
         int currentStartPosition = 0;
         int? oldStopIndex = null;
         int currentStopIndex = 0;
-        int endIncrementAmount = 0;
+        int currentEndPosition = 0;
         int tmpDistance;
 
         // Starting at 1 and stopping before Length-2 keeps i-1 and i+2 in range for the "AZ"
@@ -93,7 +93,7 @@ public static class Szoveg
                         oldStopIndex = i;
                     }
                     currentStopIndex = i;
-                    endIncrementAmount = i;
+                    currentEndPosition = i;
 
                     // Number of characters strictly between the previous token's last letter and
                     // this token's first; "A xy A" gives 4, counting both spaces.
@@ -105,10 +105,10 @@ public static class Szoveg
                     }
                     // A jelenlegi jelenlegi stopindex lesz új startindex,a  új startindex-től megyün tovább a vizsgálatolt stopindex keresésére.
                     currentStartIndex = oldStopIndex;
-                    currentStartPosition = endIncrementAmount;
+                    currentStartPosition = currentEndPosition;
                     oldStopIndex = i;
                     currentStopIndex = i;
-                    endIncrementAmount = i;
+                    currentEndPosition = i;
                 }
 
             }
@@ -132,7 +132,7 @@ public static class Szoveg
                         oldStopIndex = i;
                     }
                     currentStopIndex = i;
-                    endIncrementAmount = i + 1;
+                    currentEndPosition = i + 1;
 
                     tmpDistance = currentStopIndex - currentStartPosition - 1;
 
@@ -142,11 +142,11 @@ public static class Szoveg
                     }
 
                     currentStartIndex = oldStopIndex;
-                    currentStartPosition = endIncrementAmount;
+                    currentStartPosition = currentEndPosition;
 
                     oldStopIndex = i;
                     currentStopIndex = i;
-                    endIncrementAmount = i + 1;
+                    currentEndPosition = i + 1;
                 }
 
             }
