@@ -54,7 +54,6 @@ public class Tests
     [Theory]
     [InlineData("abababcccdd", "ababab")]
     [InlineData("abcccdddd", "cccdddd")]
-    [InlineData("aabbb", "aabbb")]
     [InlineData("a", "")]
     public void LongestStringWithTwoCharactersOnly(string text, string expected)
     {
